@@ -16,6 +16,7 @@ public partial class pages_add_adj : PageBase
             VerifyPermission(7);
             if (!pageView)
                 Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = mohaseb.ControlBase.define_db2().get_item_balance(Session["comp_id"].ToString());
         }
     }
     protected void Page_PreInit(object sender, System.EventArgs e)

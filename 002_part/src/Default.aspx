@@ -1,0 +1,31 @@
+<%@ Page Language="C#" %>
+<html><head><title>Sample Ledger</title></head><body><ul>
+<li><a href="account_tree2.aspx">Account tree</a></li>
+<li><a href="add_account_tree.aspx">Add account</a></li>
+<li><a href="add_adj.aspx">Add adjustment</a></li>
+<li><a href="add_daily.aspx">Add daily entry</a></li>
+<li><a href="add_doc.aspx">Add document</a></li>
+<li><a href="add_inv.aspx">Add invoice</a></li>
+<li><a href="add_inv_check.aspx">Add inventory check</a></li>
+<li><a href="add_move.aspx">Add stock move</a></li>
+<li><a href="backup_db.aspx">Back up database</a></li>
+<li><a href="contact_us.aspx">Contact us</a></li>
+<li><a href="excel_import.aspx">Excel import</a></li>
+<li><a href="item_price.aspx">Item prices</a></li>
+<li><a href="others.aspx">Others</a></li>
+<li><a href="print_doc.aspx">Print document</a></li>
+<li><a href="print_inv_check.aspx">Print inventory check</a></li>
+<li><a href="report_accounts.aspx">Accounts report</a></li>
+<li><a href="report_adj.aspx">Adjustments report</a></li>
+<li><a href="report_bills.aspx">Bills report</a></li>
+<li><a href="report_customer_details.aspx">Customer details</a></li>
+<li><a href="report_customer_details2.aspx">Customer details 2</a></li>
+<li><a href="report_daily.aspx">Daily report</a></li>
+<li><a href="report_docs.aspx">Documents report</a></li>
+<li><a href="report_move.aspx">Moves report</a></li>
+<li><a href="report_opening.aspx">Opening balances</a></li>
+<li><a href="report_other_template.aspx">Other report template</a></li>
+<li><a href="reports_others.aspx">Other reports</a></li>
+<li><a href="units.aspx">Units</a></li>
+<li><a href="users.aspx">Users</a></li>
+</ul></body></html>
