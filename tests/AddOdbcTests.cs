@@ -8,17 +8,18 @@ using Xunit;
 // add_odbc.exe run under mono as its user runs it, with HOME and the registry in a new folder.
 public class AddOdbcTests
 {
-    static string Run(bool desktop)
+    static string Run(bool desktop, bool registryWritable = true)
     {
         string home = Directory.CreateTempSubdirectory().FullName;
         if (desktop) Directory.CreateDirectory(Path.Combine(home, "Desktop"));
+        if (!registryWritable) File.WriteAllText(Path.Combine(home, "registry"), "");
         var start = new ProcessStartInfo("mono", Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../001_addodbc/bin/Debug/net48/add_odbc.exe"))) { WorkingDirectory = home };
         start.Environment["HOME"] = home;
         start.Environment["MONO_REGISTRY_PATH"] = Path.Combine(home, "registry");
         start.Environment["MONO_IOMAP"] = "all";
         var process = Process.Start(start);
         process.WaitForExit();
-        Assert.Equal(0, process.ExitCode);
+        Assert.Equal(registryWritable ? 0 : 1, process.ExitCode);
         return home;
     }
 
@@ -49,5 +50,12 @@ public class AddOdbcTests
         string home = Run(desktop: false);
         AssertDataSource(home);
         Assert.Empty(Directory.GetFiles(home, "*.url", SearchOption.AllDirectories));
+    }
+
+    [Fact]
+    public void WhenTheRegistryCannotBeWrittenExitsWithOneAndStillPutsTheShortcut()
+    {
+        string home = Run(desktop: true, registryWritable: false);
+        Assert.True(File.Exists(Path.Combine(home, "Desktop", "Sample Ledger.url")));
     }
 }

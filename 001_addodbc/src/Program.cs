@@ -20,8 +20,8 @@ namespace add_odbc
             Boolean trustedConnection = false;
             String driverPath = "C:\\Program Files\\PostgreSQL\\psqlODBC\\bin\\psqlodbc35w.dll";
 
-            // Any failure here skips the remaining values and is dropped, leaving the shortcut
-            // step to run anyway.
+            // Any failure here skips the remaining values, is reported and sets exit code 1; the
+            // shortcut step runs anyway.
             try
             {
                 // The data-source list must name the DSN with its driver before the DSN's own key
@@ -34,6 +34,7 @@ namespace add_odbc
                     throw new Exception("ODBC Registry key does not exist");
                 }
                 key.SetValue(DSN, driverName);
+                key.Close();
                 key = Registry.LocalMachine.CreateSubKey(rootAddress + DSN);
                 if (key == null)
                 {
@@ -49,8 +50,9 @@ namespace add_odbc
                 key.SetValue("password", "<password>");
                 key.SetValue("port", "5432");
                 key.SetValue("Trusted_Connection", trustedConnection ? "Yes" : "No");
+                key.Close();
             }
-            catch (Exception e) { }
+            catch (Exception e) { Console.Error.WriteLine(e.Message); Environment.ExitCode = 1; }
 
 
             try
@@ -68,7 +70,7 @@ String desktoppath = Environment.GetFolderPath(System.Environment.SpecialFolder.
             writer.Flush();
         }
             }
-            catch (Exception e) { }
+            catch (Exception e) { Console.Error.WriteLine(e.Message); }
         }
     }
 }
