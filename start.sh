@@ -12,10 +12,10 @@ if ! up 5432; then
     schema=1
   fi
   runuser -u postgres -- pg_ctl -D .run/pgdata -l .run/pgdata/log -o "-h localhost -p 5432" -w start >/dev/null
-  [ -z "$schema" ] || psql -h localhost -U postgres -q -f 002_part/schema.sql
+  [ -z "$schema" ] || psql -h localhost -U postgres -q -f mohaseb/schema.sql
 fi
 if ! up 9000; then
-  ODBCINI=$PWD/stubs/odbc.ini nohup fastcgi-mono-server4 /applications=/:$PWD/002_part/src /socket=tcp:127.0.0.1:9000 >.run/fastcgi.log 2>&1 &
+  ODBCINI=$PWD/stubs/odbc.ini nohup fastcgi-mono-server4 /applications=/:$PWD/mohaseb/src /socket=tcp:127.0.0.1:9000 >.run/fastcgi.log 2>&1 &
   while ! up 9000; do sleep 1; done
 fi
 up 80 || nginx -p "$PWD" -c stubs/nginx.conf

@@ -13,7 +13,7 @@ public class AddOdbcTests
         string home = Directory.CreateTempSubdirectory().FullName;
         if (desktop) Directory.CreateDirectory(Path.Combine(home, "Desktop"));
         if (!registryWritable) File.WriteAllText(Path.Combine(home, "registry"), "");
-        var start = new ProcessStartInfo("mono", Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../001_addodbc/bin/Debug/net48/add_odbc.exe"))) { WorkingDirectory = home };
+        var start = new ProcessStartInfo("mono", Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../add_odbc/bin/Debug/net48/add_odbc.exe"))) { WorkingDirectory = home };
         start.Environment["HOME"] = home;
         start.Environment["MONO_REGISTRY_PATH"] = Path.Combine(home, "registry");
         start.Environment["MONO_IOMAP"] = "all";
