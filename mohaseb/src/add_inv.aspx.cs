@@ -48,7 +48,7 @@ public partial class pages_add_inv : PageBase
         {
             long branch_id_num;
             long.TryParse(branch_id_, out branch_id_num);
-            System.Data.DataRow[] dr = _item_balance.Select(String.Format(System.Globalization.CultureInfo.InvariantCulture, "item_name={0} and br_id={1}", item_id_num, branch_id_num));
+            System.Data.DataRow[] dr = _item_balance.Select(String.Format(System.Globalization.CultureInfo.InvariantCulture, "item_id={0} and br_id={1}", item_id_num, branch_id_num));
             if (dr.Length > 0)
                 qty_ = double.Parse(dr[0]["item_qty"].ToString()) / unit_conv;
        

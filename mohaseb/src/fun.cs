@@ -54,7 +54,7 @@ namespace DB
         // The balances per item and branch, in the item's base unit, as ProcessRequest_qty filters them.
         public DataTable get_item_balance(string comp_id)
         {
-            return get_table("select b.item_id as item_name, b.br_id, b.qty as item_qty from item_balance b, items i where b.item_id = i.id and i.comp_id = ?", int.Parse(comp_id));
+            return get_table("select b.item_id, b.br_id, b.qty as item_qty from item_balance b, items i where b.item_id = i.id and i.comp_id = ?", int.Parse(comp_id));
         }
 
         // The user's view and add rights on a screen; none for an unknown user or screen.
