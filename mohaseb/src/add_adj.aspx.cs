@@ -64,11 +64,7 @@ public partial class pages_add_adj : PageBase
         // search items by name
 
         DB.fun db = mohaseb.ControlBase.define_db2();
-        string[] item_id  = db.get_item_id(item_name_, System.Web.HttpContext.Current.Session["comp_id"].ToString());
-
-        if (item_id == null) return null;
-
-        return item_id;
+        return db.get_item_id(item_name_, System.Web.HttpContext.Current.Session["comp_id"].ToString());
     }
 
     [System.Web.Services.WebMethod]

@@ -67,11 +67,7 @@ public partial class pages_add_move : PageBase
         // search items by name
 
         DB.fun db = mohaseb.ControlBase.define_db2();
-        string[] item_id  = db.get_item_id(item_name_, System.Web.HttpContext.Current.Session["comp_id"].ToString());
-
-        if (item_id == null) return null;
-
-        return item_id;
+        return db.get_item_id(item_name_, System.Web.HttpContext.Current.Session["comp_id"].ToString());
     }
 
     [System.Web.Services.WebMethod]
